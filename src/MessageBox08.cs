@@ -15,34 +15,38 @@ namespace MessageBox2008
         public static DialogResult Show(string MessageText)
         {
             MessageBoxForm frmMessageBox = new MessageBoxForm(MessageText);
-            // ShowDialog returns the DialogResult the form was closed with; the form is never
-            // disposed here, so its handle lives until finalization.
+            using (frmMessageBox)
             return frmMessageBox.ShowDialog();
         }
 
         public static DialogResult Show(string MessageText, string MessageTitle)
         {
             MessageBoxForm frmMessageBox = new MessageBoxForm(MessageText, MessageTitle);
+            using (frmMessageBox)
             return frmMessageBox.ShowDialog();
         }
         public static DialogResult Show(string MessageText, string MessageTitle, MessageBoxButtons MessageButtons)
         {
             MessageBoxForm frmMessageBox = new MessageBoxForm(MessageText, MessageTitle, MessageButtons);
+            using (frmMessageBox)
             return frmMessageBox.ShowDialog();
         }
         public static DialogResult Show(string MessageText, string MessageTitle, MessageBoxButtons MessageButtons, MessageBoxIcon MessageIcon)
         {
             MessageBoxForm frmMessageBox = new MessageBoxForm(MessageText, MessageTitle, MessageButtons, MessageIcon);
+            using (frmMessageBox)
             return frmMessageBox.ShowDialog();
         }
         public static DialogResult Show(string MessageText, string MessageTitle, MessageBoxButtons MessageButtons, MessageBoxIcon MessageIcon, MessageBoxDefaultButton MessageDefault)
         {
             MessageBoxForm frmMessageBox = new MessageBoxForm(MessageText, MessageTitle, MessageButtons, MessageIcon, MessageDefault);
+            using (frmMessageBox)
             return frmMessageBox.ShowDialog();
         }
         public static DialogResult Show(string MessageText, string MessageTitle, MessageBoxButtons MessageButtons, MessageBoxIcon MessageIcon, MessageBoxDefaultButton MessageDefault, Color BackColor)
         {
             MessageBoxForm frmMessageBox = new MessageBoxForm(MessageText, MessageTitle, MessageButtons, MessageIcon, MessageDefault, BackColor);
+            using (frmMessageBox)
             return frmMessageBox.ShowDialog();
         }
 
@@ -54,6 +58,7 @@ namespace MessageBox2008
         public static DialogResult Show(string MessageText, string MessageTitle, MessageBoxButtons MessageButtons, MessageBoxIcon MessageIcon, MessageBoxDefaultButton MessageDefault, Color BackColor, MessageBoxOptions options)
         {
             MessageBoxForm frmMessageBox = new MessageBoxForm(MessageText, MessageTitle, MessageButtons, MessageIcon, MessageDefault, BackColor, options);
+            using (frmMessageBox)
             return frmMessageBox.ShowDialog();
         }
     }

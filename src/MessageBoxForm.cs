@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace MessageBox2008
 {
-    /// <summary>The dialog MessageBox08 shows, laid out by hand for Mono.</summary>
     public class MessageBoxForm : Form
     {
         public MessageBoxForm(string MessageText, string MessageTitle = "", MessageBoxButtons MessageButtons = 0, MessageBoxIcon MessageIcon = 0, MessageBoxDefaultButton MessageDefault = 0, Color BackColor = default, MessageBoxOptions options = 0)
@@ -37,7 +36,6 @@ namespace MessageBox2008
                 Controls.Add(button);
                 if (button.DialogResult == DialogResult.Cancel)
                     CancelButton = button;
-                // Button1, Button2, Button3 are 0, 256, 512.
                 if (i == (int)MessageDefault / 256)
                 {
                     AcceptButton = button;

@@ -9,17 +9,17 @@ namespace MessageBox2008.Tests
     public class MessageBox08Tests
     {
         Form dialog;
+        Control[] controls;
 
-        // A timer presses Escape's button, else Enter's.
         DialogResult Show(Func<DialogResult> show)
         {
             Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { timer.Stop(); dialog = Application.OpenForms[0]; (dialog.CancelButton ?? dialog.AcceptButton).PerformClick(); };
+            timer.Tick += (s, e) => { timer.Stop(); dialog = Application.OpenForms[0]; dialog.Tag = dialog.ActiveControl; controls = dialog.Controls.Cast<Control>().ToArray(); (dialog.CancelButton ?? dialog.AcceptButton).PerformClick(); dialog.Controls.Clear(); };
             timer.Start();
             return show();
         }
 
-        T[] All<T>() => dialog.Controls.OfType<T>().ToArray();
+        T[] All<T>() => controls.OfType<T>().ToArray();
 
         [Fact]
         public void TextIsWrappedInAFixedUntitledDialog()
@@ -29,7 +29,7 @@ namespace MessageBox2008.Tests
             Label label = All<Label>()[0];
             Button ok = All<Button>()[0];
             Assert.True(label.Text == text && label.Width < 420 && label.Height > 40 && label.Bottom < ok.Top && ok.Bottom < dialog.ClientSize.Height
-                && dialog.Text == "" && !dialog.MaximizeBox && !dialog.TopMost);
+                && dialog.Text == "" && !dialog.MaximizeBox && !dialog.TopMost && dialog.IsDisposed);
         }
 
         [Fact]
@@ -45,7 +45,7 @@ namespace MessageBox2008.Tests
         {
             DialogResult result = Show(() => MessageBox08.Show("m", "t", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, Color.Pink,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading | MessageBoxOptions.ServiceNotification));
-            Assert.True(result == DialogResult.No && dialog.ActiveControl == dialog.AcceptButton && dialog.Text == "t" && dialog.BackColor == Color.Pink);
+            Assert.True(result == DialogResult.No && dialog.Tag == dialog.AcceptButton && dialog.Text == "t" && dialog.BackColor == Color.Pink);
             Assert.True(dialog.TopMost && dialog.RightToLeft == RightToLeft.Yes && All<Label>()[0].TextAlign == ContentAlignment.TopRight);
             Assert.Equal(SystemIcons.Question.ToBitmap().GetPixel(16, 16), ((Bitmap)All<PictureBox>()[0].Image).GetPixel(16, 16));
         }
