@@ -10,11 +10,12 @@ namespace MessageBox2008.Tests
     {
         Form dialog;
         Control[] controls;
+        Control focused;
 
         DialogResult Show(Func<DialogResult> show)
         {
             Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { timer.Stop(); dialog = Application.OpenForms[0]; dialog.Tag = dialog.ActiveControl; controls = dialog.Controls.Cast<Control>().ToArray(); (dialog.CancelButton ?? dialog.AcceptButton).PerformClick(); dialog.Controls.Clear(); };
+            timer.Tick += (s, e) => { timer.Stop(); dialog = Application.OpenForms[0]; focused = dialog.ActiveControl; controls = dialog.Controls.Cast<Control>().ToArray(); (dialog.CancelButton ?? dialog.AcceptButton).PerformClick(); dialog.Controls.Clear(); };
             timer.Start();
             return show();
         }
@@ -45,7 +46,7 @@ namespace MessageBox2008.Tests
         {
             DialogResult result = Show(() => MessageBox08.Show("m", "t", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, Color.Pink,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading | MessageBoxOptions.ServiceNotification));
-            Assert.True(result == DialogResult.No && dialog.Tag == dialog.AcceptButton && dialog.Text == "t" && dialog.BackColor == Color.Pink);
+            Assert.True(result == DialogResult.No && focused == dialog.AcceptButton && dialog.Text == "t" && dialog.BackColor == Color.Pink);
             Assert.True(dialog.TopMost && dialog.RightToLeft == RightToLeft.Yes && All<Label>()[0].TextAlign == ContentAlignment.TopRight);
             Assert.Equal(SystemIcons.Question.ToBitmap().GetPixel(16, 16), ((Bitmap)All<PictureBox>()[0].Image).GetPixel(16, 16));
         }
